@@ -92,6 +92,7 @@ public class PlayerControl : MonoBehaviour
             uiSeter.playtimes += 1;
             TimeController.Instance.saveTime(TimeController.PREGAMETTIME, DateTime.Now);
         }));
+        updataPlayTimes();
         tranformToChess( uiSeter.day);
     }
     public void cancle() {
