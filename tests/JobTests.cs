@@ -65,10 +65,7 @@ public class JobTests
     [Fact]
     public void aWonFightGivesExpMaterialsMoneyAndALevel()
     {
-        PlayerControl control = Play.start(("NEEDEXP", 1));
-        control.testevent = 1;
-        control.autowin = 2;
-        Play.testroll();
+        Play.fight(2, ("NEEDEXP", 1));
         Assert.Equal("等级2（升到下一级还需经验11）", Play.text("level"));
         Assert.Equal("生命20/20", Play.text("life"));
         Assert.Equal("普通材料12", Play.text("normalAssets"));
@@ -80,10 +77,7 @@ public class JobTests
     [Fact]
     public void aLostFightBelowLevelTenEndsInARescue()
     {
-        PlayerControl control = Play.start(("LEVEL", 9));
-        control.testevent = 1;
-        control.autowin = 1;
-        Play.testroll();
+        Play.fight(1, ("LEVEL", 9));
         Assert.Contains("一位神秘战士冲了上来", Play.text("story"));
         Assert.DoesNotContain("{", Play.text("story"));
         Assert.False(Play.shown("diePanel"));
@@ -93,10 +87,7 @@ public class JobTests
     [Fact]
     public void deathFromLevelTenIsRevivedWithDiamondsOrFame()
     {
-        PlayerControl control = Play.start(("LEVEL", 10), ("NEEDTIMETORETIRE", 60), ("DIAMONDS", 1), ("POWER", 1));
-        control.testevent = 1;
-        control.autowin = 1;
-        Play.testroll();
+        Play.fight(1, ("LEVEL", 10), ("NEEDTIMETORETIRE", 60), ("DIAMONDS", 1), ("POWER", 1));
         Assert.True(Play.shown("diePanel"));
         Assert.False(Play.canRoll());
         Play.click("reviveByDiamond");

@@ -54,6 +54,17 @@ static class Play
     }
 
     /// <summary>
+    /// Starts, then walks into sheet1's first fight (小怪) with autowin set: 1 loses, 2 wins.
+    /// </summary>
+    public static void fight(int autowin, params (string key, object value)[] prefs)
+    {
+        PlayerControl control = start(prefs);
+        control.testevent = 1;
+        control.autowin = autowin;
+        testroll();
+    }
+
+    /// <summary>
     /// Walks two tiles with testroll and lets the landing event run.
     /// </summary>
     public static void testroll()

@@ -22,10 +22,7 @@ public class RuleTests
     [Fact]
     public void deathPanelClosesWhenItsTimeRunsOut()
     {
-        PlayerControl control = Play.start(("LEVEL", 10));
-        control.testevent = 1;
-        control.autowin = 1;
-        Play.testroll();
+        Play.fight(1, ("LEVEL", 10));
         Assert.False(Play.shown("diePanel"));
         Assert.Equal(60, Play.ui.needTimeToRetire);
         Assert.True(Play.canRoll());
