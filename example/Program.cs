@@ -8,7 +8,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The host's part: loads "menu" and drives the engine from typed commands, printing the Texts in
-/// view that change.
+/// view that change, and those that leave view.
 /// </summary>
 public static class Program
 {
@@ -101,6 +101,10 @@ public static class Program
             {
                 Console.WriteLine(item.Key.gameObject.name + ": " + item.Value.Replace("\r", ""));
             }
+        }
+        foreach (Text item in shown.Keys.Where(item => !now.ContainsKey(item)))
+        {
+            Console.WriteLine(item.gameObject.name + " hidden");
         }
         shown = now;
     }
