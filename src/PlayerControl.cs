@@ -499,7 +499,7 @@ public class PlayerControl : MonoBehaviour
                 
                 break;
             case "传送":
-                // Teleport cycle 4 → 28 → 18 → 4; only the 4 → 28 jump also sets day.
+                // Teleport cycle 4 → 28 → 18 → 4; each jump also sets day to the tile reached.
                 indexchess = chess.index;
                 if (indexchess == 4)
                 {
@@ -511,12 +511,14 @@ public class PlayerControl : MonoBehaviour
                     if (indexchess == 18)
                     {
                         tranformToChess(4);
+                        uiSeter.day = 4;
                     }
                     else
                     {
                         if (indexchess == 28)
                         {
                             tranformToChess(18);
+                            uiSeter.day = 18;
                         }
                     }
                 }

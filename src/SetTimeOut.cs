@@ -17,7 +17,6 @@ public class SetTimeOut : MonoBehaviour {
     void Start()
     {
 
-        onenable.Invoke();
     }
     void Awake()
     {

@@ -205,8 +205,8 @@ public class UISeter : MonoBehaviour
             _set(level_txt, @"\d+", 0, value);
             lifeLimit = lifeLimit;
             life = lifeLimit;
-            var _ = weapon;
-            _ = shield;
+            _set(weapon_txt, @"\d+", 0, weapon);
+            _set(shield_txt, @"\d+", 0, shield);
             PlayerPrefs.SetInt("LEVEL", value);
         }
     }
@@ -478,10 +478,10 @@ public class UISeter : MonoBehaviour
             {
                 foreach (var item in objs)
                 {
-                    if (!item.activeSelf)
+                    if (value > 0 && !item.activeSelf)
                     {
                         data = item;
-                        data.GetComponent<Text>().text = "复活卡x1";
+                        data.GetComponent<Text>().text = string.Format("复活卡x{0}", value.ToString());
                         data.SetActive(true);
                         break;
                     }
@@ -613,7 +613,7 @@ public class UISeter : MonoBehaviour
         print("nextmonth");
         month++;
         day = 1;
-        if (month >= 5)
+        if (month > 5)
         {
             year++;
             month = 1;

@@ -43,7 +43,7 @@ public class UnityAdsScript : MonoBehaviour
     {
         if (Advertisement.IsReady(bannerId))
         {
-            Advertisement.Show(bannerId);
+            Advertisement.Banner.Show(bannerId);
         }
     }
 

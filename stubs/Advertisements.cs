@@ -1,5 +1,5 @@
 // Stand-in for the Unity Ads service, not the service: no ad is fetched or shown. Initialize makes
-// every placement ready, Show writes a line, and a rewarded show reports Finished.
+// every placement ready, Show and Banner.Show write a line, and a rewarded show reports Finished.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -39,6 +39,14 @@ namespace UnityEngine.Advertisements
         {
             Show(placementId);
             options.resultCallback?.Invoke(ShowResult.Finished);
+        }
+
+        public static class Banner
+        {
+            public static void Show(string placementId)
+            {
+                Debug.Log("banner shown: " + placementId);
+            }
         }
     }
 }

@@ -68,6 +68,8 @@ public class JobTests
         Play.fight(2, ("NEEDEXP", 1));
         Assert.Equal("等级2（升到下一级还需经验11）", Play.text("level"));
         Assert.Equal("生命20/20", Play.text("life"));
+        Assert.Equal("武器：<color=yellow>无</color>+10", Play.text("weapon"));
+        Assert.Equal("防具：<color=yellow>无</color>+4", Play.text("shield"));
         Assert.Equal("普通材料12", Play.text("normalAssets"));
         Assert.Equal("珍稀材料2", Play.text("niceAssets"));
         Assert.Equal("金钱140", Play.text("money"));
@@ -287,6 +289,24 @@ public class JobTests
         Assert.Equal("钻石" + diamonds, Play.text("diamonds"));
         Assert.Equal(videoText, Play.text("videoText"));
         Assert.Equal(left > 0 ? "第1次-->获得钻石10" : "当天休养次数达上限", Play.text("msgText"));
+    }
+
+    [Fact]
+    public void bannerIsShownThroughTheBannerPlacement()
+    {
+        Play.start();
+        System.IO.TextWriter console = Console.Out;
+        System.IO.StringWriter shown = new System.IO.StringWriter();
+        Console.SetOut(shown);
+        try
+        {
+            Play.click("banner");
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Equal("banner shown: Banner", shown.ToString().Trim());
     }
 
     [Fact]

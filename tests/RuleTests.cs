@@ -1,5 +1,6 @@
 using System;
 using Excel;
+using UnityEngine;
 using Xunit;
 
 /// <summary>
@@ -68,6 +69,29 @@ public class RuleTests
         Assert.Contains(said, Play.text("story"));
         Assert.Equal(held > 0, Play.shown("object1"));
         Assert.Equal(held > 5, Play.shown("object6"));
+    }
+
+    [Fact]
+    public void reviveCardsTakeTheCountAskedForInAnEmptyBag()
+    {
+        Play.start();
+        Play.ui.retireCard = 0;
+        Assert.False(Play.shown("object1"));
+        Play.ui.retireCard = 3;
+        Assert.Equal("复活卡x3", Play.text("object1"));
+    }
+
+    [Fact]
+    public void timeOutRaisesOnEnableOnceWhenFirstShown()
+    {
+        Play.start();
+        GameObject popup = new GameObject("popup");
+        popup.SetActive(false);
+        int raised = 0;
+        popup.AddComponent<SetTimeOut>().onenable.AddListener(() => raised++);
+        popup.SetActive(true);
+        Engine.frame();
+        Assert.Equal(1, raised);
     }
 
     [Fact]
