@@ -274,7 +274,6 @@ public class UISeter : MonoBehaviour
                 _setS(weapon_txt, @"[\u4e00-\u9fa5]+", 3, value);
             }
             _set(weapon_txt, @"\d+", 0, weapon);
-            var _ = weapon;
 
             PlayerPrefs.SetString("WEAPONNAME", value);
         }
@@ -304,7 +303,6 @@ public class UISeter : MonoBehaviour
                 _setS(shield_txt, @"[\u4e00-\u9fa5]+", 3, value);
             }
             _set(shield_txt, @"\d+", 0, shield);
-            var _ = shield;
 
             PlayerPrefs.SetString("SHIELDNAME", value);
         }
@@ -362,9 +360,8 @@ public class UISeter : MonoBehaviour
         get { return _get(partern_txt, @"\>(.*)\<", 1); }
         set
         {
-            Excel.sheet4 instanse2 = Excel.sheet4.instanse;
-            sheet4_RowData sheet4_RowData = instanse2.datas.Find((item) => item.col_2 == value);
-            if (sheet4_RowData != null)
+            var data = Excel.sheet4.instanse.datas.Find(item => item.col_2 == value);
+            if (data != null)
             {
                 _setS(partern_txt, @"[\u4e00-\u9fa5]+", 3, value);
                 PlayerPrefs.SetString("PARTERNNAME", value);
