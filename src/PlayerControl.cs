@@ -418,7 +418,6 @@ public class PlayerControl : MonoBehaviour
                 int indexHorse = (int)UnityEngine.Random.Range(37, 37 + uiSeter.level * 6 / 100.0f);
                 string getHorse = sheet3.instanse.col_2s[indexHorse];
                 int hint = sheet3.instanse.col_6s[indexHorse];
-                string horse = uiSeter.horseName;
                 int horsepower = uiSeter.horseINT;
                 chessEventProess = chessEventProess.Replace("{坐骑}", getHorse);
                 if (hint > horsepower)
@@ -436,7 +435,6 @@ public class PlayerControl : MonoBehaviour
                 int indexperson = (int)UnityEngine.Random.Range(0, uiSeter.level * 20 / 100.0f);
                 string getperson = sheet4.instanse.col_2s[indexperson];
                 int pint = sheet4.instanse.col_4s[indexperson];
-                string person = uiSeter.parternName;
                 int personhint = uiSeter.parternINT;
                 if (pint > personhint)
                 {
@@ -455,7 +453,6 @@ public class PlayerControl : MonoBehaviour
                     indexforging += UnityEngine.Random.Range(0, 1f) > 0.5f ? 0 : 16;
                     string getforging = sheet3.instanse.col_2s[indexforging];
                     int fint = sheet3.instanse.col_6s[indexforging];
-                    string forging = indexforging <= 15 ? uiSeter.weaponName : uiSeter.shieldName;
                     int forginghint = indexforging > 15 ? uiSeter.shield : uiSeter.weapon;
                     // Current gear is discounted by level (5 per level for weapons, 2 for
                     // shields), so new gear replaces it more easily as level rises.
